@@ -734,4 +734,342 @@ namespace parkMe.GeoCodeService {
             }
         }
     }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="GeocodeLocation", Namespace="http://dev.virtualearth.net/webservices/v1/common")]
+    public class GeocodeLocation : Microsoft.Phone.Controls.Maps.Platform.Location, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string CalculationMethodField;
+
+        private System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CalculationMethod {
+            get {
+                return this.CalculationMethodField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CalculationMethodField, value) != true)) {
+                    this.CalculationMethodField = value;
+                    this.RaisePropertyChanged("CalculationMethod");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            add {
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
+                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                do {
+                    webEventHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                }
+                    while ((currentHandler != webEventHandler));
+            }
+            remove {
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
+                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                do {
+                    webEventHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                }
+                    while ((currentHandler != webEventHandler));
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
+            if ((webEventHandler != null)) {
+                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Polygon", Namespace="http://dev.virtualearth.net/webservices/v1/common")]
+    public class Polygon : Microsoft.Phone.Controls.Maps.Platform.ShapeBase, System.ComponentModel.INotifyPropertyChanged {
+        
+        private Microsoft.Phone.Controls.Maps.Platform.Location[] VerticesField;
+
+        private System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Microsoft.Phone.Controls.Maps.Platform.Location[] Vertices {
+            get {
+                return this.VerticesField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.VerticesField, value) != true)) {
+                    this.VerticesField = value;
+                    this.RaisePropertyChanged("Vertices");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            add {
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
+                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                do {
+                    webEventHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                }
+                    while ((currentHandler != webEventHandler));
+            }
+            remove {
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
+                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                do {
+                    webEventHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                }
+                    while ((currentHandler != webEventHandler));
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
+            if ((webEventHandler != null)) {
+                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Circle", Namespace="http://dev.virtualearth.net/webservices/v1/common")]
+    public class Circle : Microsoft.Phone.Controls.Maps.Platform.ShapeBase, System.ComponentModel.INotifyPropertyChanged {
+        
+        private Microsoft.Phone.Controls.Maps.Platform.Location CenterField;
+        
+        private parkMe.GeoCodeService.DistanceUnit DistanceUnitField;
+        
+        private double RadiusField;
+
+        private System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Microsoft.Phone.Controls.Maps.Platform.Location Center {
+            get {
+                return this.CenterField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.CenterField, value) != true)) {
+                    this.CenterField = value;
+                    this.RaisePropertyChanged("Center");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public parkMe.GeoCodeService.DistanceUnit DistanceUnit {
+            get {
+                return this.DistanceUnitField;
+            }
+            set {
+                if ((this.DistanceUnitField.Equals(value) != true)) {
+                    this.DistanceUnitField = value;
+                    this.RaisePropertyChanged("DistanceUnit");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public double Radius {
+            get {
+                return this.RadiusField;
+            }
+            set {
+                if ((this.RadiusField.Equals(value) != true)) {
+                    this.RadiusField = value;
+                    this.RaisePropertyChanged("Radius");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            add {
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
+                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                do {
+                    webEventHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                }
+                    while ((currentHandler != webEventHandler));
+            }
+            remove {
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
+                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                do {
+                    webEventHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                }
+                    while ((currentHandler != webEventHandler));
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
+            if ((webEventHandler != null)) {
+                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="FilterBase", Namespace="http://dev.virtualearth.net/webservices/v1/geocode")]
+    public class FilterBase : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            add {
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
+                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                do {
+                    webEventHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                }
+                    while ((currentHandler != webEventHandler));
+            }
+            remove {
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
+                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                do {
+                    webEventHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                }
+                    while ((currentHandler != webEventHandler));
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
+            if ((webEventHandler != null)) {
+                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SizeOfint", Namespace="http://dev.virtualearth.net/webservices/v1/common")]
+    public class SizeOfint : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private int HeightField;
+        
+        private int WidthField;
+
+        private System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Height {
+            get {
+                return this.HeightField;
+            }
+            set {
+                if ((this.HeightField.Equals(value) != true)) {
+                    this.HeightField = value;
+                    this.RaisePropertyChanged("Height");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Width {
+            get {
+                return this.WidthField;
+            }
+            set {
+                if ((this.WidthField.Equals(value) != true)) {
+                    this.WidthField = value;
+                    this.RaisePropertyChanged("Width");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            add {
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
+                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                do {
+                    webEventHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                }
+                    while ((currentHandler != webEventHandler));
+            }
+            remove {
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
+                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                do {
+                    webEventHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                }
+                    while ((currentHandler != webEventHandler));
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
+            if ((webEventHandler != null)) {
+                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DeviceType", Namespace="http://dev.virtualearth.net/webservices/v1/common")]
+    public enum DeviceType : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Desktop = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Mobile = 1,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DistanceUnit", Namespace="http://dev.virtualearth.net/webservices/v1/common")]
+    public enum DistanceUnit : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Kilometer = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Mile = 1,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Confidence", Namespace="http://dev.virtualearth.net/webservices/v1/common")]
+    public enum Confidence : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        High = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Medium = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Low = 2,
+    }
 }
