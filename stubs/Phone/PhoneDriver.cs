@@ -105,7 +105,7 @@ namespace StandIn
         /// </summary>
         public static void Location(GeoCoordinate reading)
         {
-            GeoCoordinateWatcher.Reading = reading;
+            Run(delegate { GeoCoordinateWatcher.Reading = reading; });
         }
 
         /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Device.Location;
-using System.Windows;
 using System.Windows.Controls;
-using Microsoft.Phone.Controls;
 using Microsoft.Phone.Tasks;
 using parkMe.Helpers;
 using StandIn;
@@ -16,13 +14,13 @@ namespace parkMe.Tests
         private static readonly ParkingLocationResults King = new ParkingLocationResults { Title = "King West Parking Garage", Phone = "416-555-0102", BusinessUrl = "http://king.example", Location = new GeoCoordinate(43.64, -79.39) };
 
         /// <summary>
-        /// Opens the page by navigation, with these results in the shared list.
+        /// Launches the app and opens the page by navigation, with these results in the shared list.
         /// </summary>
         internal static void Open(string uri, params ParkingLocationResults[] results)
         {
             parkMeResultsClass.m_parkingLocationResult.Clear();
             parkMeResultsClass.m_parkingLocationResult.AddRange(results);
-            new Application { RootVisual = new PhoneApplicationFrame() };
+            PhoneDriver.Launch(new App());
             PhoneDriver.Navigate(uri);
         }
 
