@@ -89,8 +89,6 @@ namespace parkMe
             try
             {
                 NavigationService.Navigate(new Uri("/WebBrowser.xaml?NavigateURI=" + m_parkingSingleResult.BusinessUrl, UriKind.Relative));
-
-                NavigationService.Navigate(new Uri("/WebBrowser.xaml", UriKind.Relative));
             }
             catch (Exception)
             {

@@ -244,6 +244,28 @@ namespace Microsoft.Phone.Tasks
             StandIn.PhoneDriver.ShowTask(this);
         }
     }
+
+    public sealed class LabeledMapLocation
+    {
+        public LabeledMapLocation(string label, System.Device.Location.GeoCoordinate location)
+        {
+            Label = label;
+            Location = location;
+        }
+
+        public string Label { get; set; }
+        public System.Device.Location.GeoCoordinate Location { get; set; }
+    }
+
+    public sealed class BingMapsDirectionsTask
+    {
+        public LabeledMapLocation End { get; set; }
+
+        public void Show()
+        {
+            StandIn.PhoneDriver.ShowTask(this);
+        }
+    }
 }
 
 namespace Microsoft.Phone.Marketplace

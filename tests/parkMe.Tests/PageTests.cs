@@ -89,5 +89,30 @@ namespace parkMe.Tests
             PhoneDriver.Tap("SendErrorReportBtn");
             Assert.Equal(ErrorPage.Exception.ToString().Substring(0, 30000), ((EmailComposeTask)PhoneDriver.Tasks[0]).Body);
         }
+
+        [Fact]
+        public void WebsiteButtonOpensTheSiteAndOneBackReturnsToTheDetails()
+        {
+            Open("/parkSelectedLocation.xaml?SelectedParkingIndex=0", Bay);
+            PhoneDriver.Tap("WebsiteButton");
+            Assert.Equal(new Uri(Bay.BusinessUrl), ((Microsoft.Phone.Controls.WebBrowser)PhoneDriver.Page.FindName("webBrowser")).Source);
+            PhoneDriver.Back();
+            Assert.IsType<parkSelectedLocation>(PhoneDriver.Page);
+        }
+
+        [Fact]
+        public void DirectionsButtonAsksTheWayToThePlaceOnce()
+        {
+            Open("/parkSelectedLocation.xaml?SelectedParkingIndex=1", Bay, King);
+            PhoneDriver.Tap("DirectionsButton");
+            Assert.Equal(King.Title, Text("PageTitle"));
+            BingMapsDirectionsTask directions = Assert.IsType<BingMapsDirectionsTask>(Assert.Single(PhoneDriver.Tasks));
+            Assert.Equal(King.Title, directions.End.Label);
+            Assert.Same(King.Location, directions.End.Location);
+
+            PhoneDriver.Return();
+            Assert.IsType<DirectionsView>(PhoneDriver.Page);
+            Assert.Empty(PhoneDriver.Tasks);
+        }
     }
 }
