@@ -22,11 +22,15 @@ namespace parkMe.Helpers
             bool ret =  true;
             try
             {
-                // Only FormatException is caught: null throws ArgumentNullException and values
-                // beyond Int32, e.g. "3000000000", throw OverflowException out of this method.
+                // Null throws ArgumentNullException; values beyond Int32, e.g. "3000000000", are
+                // not integers here.
                 int d = Int32.Parse(data);
             }
             catch (FormatException)
+            {
+                ret = false;
+            }
+            catch (OverflowException)
             {
                 ret = false;
             }
@@ -98,6 +102,7 @@ namespace parkMe.Helpers
 
         public static Color m_bkgroundColor;
         public static Color m_forgroundColor;
+        private static bool m_bProgressIndicatorShowing;
         /// <summary>
         /// Saves the tray colours, then paints it orange with black text while busy.
         /// </summary>
@@ -105,10 +110,14 @@ namespace parkMe.Helpers
         {
             try
             {
-                // Each call overwrites the saved colours; showing twice before hiding saves the
-                // orange ones and the tray never gets its old colours back.
-                m_bkgroundColor = SystemTray.BackgroundColor;
-                m_forgroundColor = SystemTray.ForegroundColor;
+                // The colours are saved only while no indicator shows, so showing twice before
+                // hiding keeps the tray's own colours rather than the orange ones.
+                if (!m_bProgressIndicatorShowing)
+                {
+                    m_bkgroundColor = SystemTray.BackgroundColor;
+                    m_forgroundColor = SystemTray.ForegroundColor;
+                    m_bProgressIndicatorShowing = true;
+                }
 
                 SystemTray.BackgroundColor = Colors.Orange;
                 SystemTray.ForegroundColor = Colors.Black;
@@ -134,6 +143,7 @@ namespace parkMe.Helpers
         public static void HideProgressIndicator()
         {   
             SystemTray.SetProgressIndicator(null, null);
+            m_bProgressIndicatorShowing = false;
             SystemTray.BackgroundColor = m_bkgroundColor;
             SystemTray.ForegroundColor = m_forgroundColor;
         }

@@ -471,6 +471,9 @@ namespace parkMe.XMLOperations
                                 // the cached node already matches, the name stays as set before.
                                 m_strLastKnownCountryName = country;
                                 m_XMLCountryNodeRead = m_XmlDoc.Descendants("Country").Where(xml2 => xml2.Attribute("Name").Value == country).FirstOrDefault();
+                                // The nodes below were read under the node looked up before, so they are
+                                // looked up again too.
+                                m_XMLStateNodeRead = null;
                             }
 
 
@@ -485,6 +488,7 @@ namespace parkMe.XMLOperations
                             {
                                 m_strLastKnownStateName = state;
                                 m_XMLStateNodeRead = m_XMLCountryNodeRead.Elements("State").Where(xml2 => xml2.Attribute("Name").Value == state).FirstOrDefault();
+                                m_XMLProvinceNodeRead = null;
                             }
 
                             if (null == m_XMLStateNodeRead)
@@ -498,6 +502,7 @@ namespace parkMe.XMLOperations
                             {
                                 m_strLastKnownProvinceName = province;
                                 m_XMLProvinceNodeRead = m_XMLStateNodeRead.Elements("Province").Where(xml2 => xml2.Attribute("Name").Value == province).FirstOrDefault();
+                                m_XMLStreetNodeRead = null;
                             }
 
                             if (null == m_XMLProvinceNodeRead)

@@ -24,6 +24,8 @@ namespace parkMe.Tests
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             Assert.True(HelperMethods.IsInteger("42"));
             Assert.False(HelperMethods.IsInteger("parking"));
+            Assert.False(HelperMethods.IsInteger("3000000000"));
+            Assert.Throws<ArgumentNullException>(() => HelperMethods.IsInteger(null));
             Assert.True(HelperMethods.IsFloat("2.5"));
             Assert.False(HelperMethods.IsFloat("parking"));
         }
@@ -42,6 +44,8 @@ namespace parkMe.Tests
             Assert.Equal(Colors.Orange, SystemTray.BackgroundColor);
             Assert.Equal(Colors.Black, SystemTray.ForegroundColor);
 
+            // A second search tap while the first runs shows it again before any hide.
+            HelperMethods.ShowProgressIndicator("Searching again");
             HelperMethods.HideProgressIndicator();
             Assert.Null(SystemTray.Indicator);
             Assert.Equal(background, SystemTray.BackgroundColor);

@@ -39,6 +39,18 @@ namespace parkMe.Tests
         }
 
         [Fact]
+        public void SpeedLimitIsLookedUpAgainBelowANodeThatWasLookedUpAgain()
+        {
+            XMLReadWriteStatic.CreateStreetNode(m_country, m_state, "TORONTO", "Main", 50);
+            XMLReadWriteStatic.CreateStreetNode(m_country, m_state, "OTTAWA", "Main", 40);
+            XMLReadWriteStatic.CreateStreetNode(m_country + "X", m_state, "TORONTO", "Main", 30);
+
+            Assert.Equal("00050", XMLReadWriteStatic.FindStreetSpeedLimit(m_country, m_state, "TORONTO", "Main"));
+            Assert.Equal("00040", XMLReadWriteStatic.FindStreetSpeedLimit(m_country, m_state, "OTTAWA", "Main"));
+            Assert.Equal("00030", XMLReadWriteStatic.FindStreetSpeedLimit(m_country + "X", m_state, "TORONTO", "Main"));
+        }
+
+        [Fact]
         public void CompleteSpeedingDataListsEachStreetWhereItLies()
         {
             XMLReadWriteStatic.CreateStreetNode(m_country, m_state, m_province, "Main", 50);
