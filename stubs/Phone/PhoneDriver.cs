@@ -46,6 +46,7 @@ namespace StandIn
         public static void Launch(Application app)
         {
             XElement task = XamlLoader.ReadResource(app.GetType().Assembly, "WMAppManifest.xml").Descendants("DefaultTask").First();
+            s_deactivated = false;
             Run(delegate
             {
                 PhoneApplicationService.Current.OnLaunching();
