@@ -126,12 +126,13 @@ namespace Microsoft.Phone.Shell
 
     public class ApplicationBarIconButton
     {
+        /// <summary>
+        /// The stand-in draws no icon, so the icon's address is not kept.
+        /// </summary>
         public ApplicationBarIconButton(Uri iconUri)
         {
-            IconUri = iconUri;
         }
 
-        public Uri IconUri { get; set; }
         public string Text { get; set; }
         public event EventHandler Click;
 
