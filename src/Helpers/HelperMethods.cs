@@ -6,6 +6,7 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using Microsoft.Phone.Tasks;
 using Microsoft.Phone.Shell;
+using Microsoft.Phone.Controls;
 
 
 namespace parkMe.Helpers
@@ -22,8 +23,7 @@ namespace parkMe.Helpers
             bool ret =  true;
             try
             {
-                // Null throws ArgumentNullException; values beyond Int32, e.g. "3000000000", are
-                // not integers here.
+                // Null and values beyond Int32, e.g. "3000000000", are not integers here.
                 int d = Int32.Parse(data);
             }
             catch (FormatException)
@@ -31,6 +31,10 @@ namespace parkMe.Helpers
                 ret = false;
             }
             catch (OverflowException)
+            {
+                ret = false;
+            }
+            catch (ArgumentNullException)
             {
                 ret = false;
             }
@@ -46,10 +50,14 @@ namespace parkMe.Helpers
             try
             {
                 // Parses with the current culture, so "1,5" may be valid on one phone and not
-                // another; null still throws.
+                // another; null is not a float.
                 float d = float.Parse(data);
             }
             catch (FormatException)
+            {
+                ret = false;
+            }
+            catch (ArgumentNullException)
             {
                 ret = false;
             }
@@ -126,9 +134,8 @@ namespace parkMe.Helpers
                 progressIndi.IsVisible = true;
                 progressIndi.IsIndeterminate = true;
                 progressIndi.Text = text;
-                // Passing null as the page sets the indicator through the tray attached property
-                // with no page owner.
-                SystemTray.SetProgressIndicator(null, progressIndi);
+                // The tray's attached property is set on the page now shown.
+                SystemTray.SetProgressIndicator((Application.Current.RootVisual as PhoneApplicationFrame).Content as PhoneApplicationPage, progressIndi);
             }
             catch (System.Exception)
             {
@@ -142,7 +149,7 @@ namespace parkMe.Helpers
         /// </summary>
         public static void HideProgressIndicator()
         {   
-            SystemTray.SetProgressIndicator(null, null);
+            SystemTray.SetProgressIndicator((Application.Current.RootVisual as PhoneApplicationFrame).Content as PhoneApplicationPage, null);
             m_bProgressIndicatorShowing = false;
             SystemTray.BackgroundColor = m_bkgroundColor;
             SystemTray.ForegroundColor = m_forgroundColor;

@@ -162,8 +162,15 @@ namespace Microsoft.Phone.Shell
         public static Color BackgroundColor { get; set; }
         public static Color ForegroundColor { get; set; }
 
+        /// <summary>
+        /// An attached property, so it is set on an element (the page); a null one throws.
+        /// </summary>
         public static void SetProgressIndicator(DependencyObject element, ProgressIndicator progressIndicator)
         {
+            if (element == null)
+            {
+                throw new ArgumentNullException("element");
+            }
             Indicator = progressIndicator;
         }
     }

@@ -25,14 +25,16 @@ namespace parkMe.Tests
             Assert.True(HelperMethods.IsInteger("42"));
             Assert.False(HelperMethods.IsInteger("parking"));
             Assert.False(HelperMethods.IsInteger("3000000000"));
-            Assert.Throws<ArgumentNullException>(() => HelperMethods.IsInteger(null));
+            Assert.False(HelperMethods.IsInteger(null));
             Assert.True(HelperMethods.IsFloat("2.5"));
             Assert.False(HelperMethods.IsFloat("parking"));
+            Assert.False(HelperMethods.IsFloat(null));
         }
 
         [Fact]
         public void ProgressIndicatorPaintsTheTrayBusyAndHideGivesItsColoursBack()
         {
+            StandIn.PhoneDriver.Launch(new App());
             Color background = Color.FromArgb(255, 20, 20, 20);
             Color foreground = Color.FromArgb(255, 250, 250, 250);
             SystemTray.BackgroundColor = background;
