@@ -78,30 +78,30 @@ namespace parkMe.GeoCodeService {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
-            if ((webEventHandler != null)) {
-                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChangedHandler;
+            if ((handler != null)) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
@@ -132,30 +132,30 @@ namespace parkMe.GeoCodeService {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
-            if ((webEventHandler != null)) {
-                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChangedHandler;
+            if ((handler != null)) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
@@ -285,30 +285,30 @@ namespace parkMe.GeoCodeService {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
-            if ((webEventHandler != null)) {
-                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChangedHandler;
+            if ((handler != null)) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
@@ -529,30 +529,30 @@ namespace parkMe.GeoCodeService {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
-            if ((webEventHandler != null)) {
-                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChangedHandler;
+            if ((handler != null)) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
@@ -599,30 +599,30 @@ namespace parkMe.GeoCodeService {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
-            if ((webEventHandler != null)) {
-                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChangedHandler;
+            if ((handler != null)) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
@@ -653,30 +653,30 @@ namespace parkMe.GeoCodeService {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
-            if ((webEventHandler != null)) {
-                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChangedHandler;
+            if ((handler != null)) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
@@ -707,30 +707,30 @@ namespace parkMe.GeoCodeService {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
-            if ((webEventHandler != null)) {
-                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChangedHandler;
+            if ((handler != null)) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
@@ -761,30 +761,30 @@ namespace parkMe.GeoCodeService {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
-            if ((webEventHandler != null)) {
-                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChangedHandler;
+            if ((handler != null)) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
@@ -815,30 +815,30 @@ namespace parkMe.GeoCodeService {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
-            if ((webEventHandler != null)) {
-                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChangedHandler;
+            if ((handler != null)) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
@@ -901,30 +901,30 @@ namespace parkMe.GeoCodeService {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
-            if ((webEventHandler != null)) {
-                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChangedHandler;
+            if ((handler != null)) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
@@ -939,30 +939,30 @@ namespace parkMe.GeoCodeService {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
-            if ((webEventHandler != null)) {
-                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChangedHandler;
+            if ((handler != null)) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
@@ -1009,30 +1009,30 @@ namespace parkMe.GeoCodeService {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler currentHandler = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler webEventHandler;
+                System.ComponentModel.PropertyChangedEventHandler handler;
                 do {
-                    webEventHandler = currentHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(webEventHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, webEventHandler);
+                    handler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref this.propertyChangedHandler, newHandler, handler);
                 }
-                    while ((currentHandler != webEventHandler));
+                    while ((currentHandler != handler));
             }
         }
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler webEventHandler = this.propertyChangedHandler;
-            if ((webEventHandler != null)) {
-                webEventHandler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChangedHandler;
+            if ((handler != null)) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
