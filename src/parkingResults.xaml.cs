@@ -35,7 +35,7 @@ namespace parkMe
             //Assign the data items event handler
             parkingResultsLongList.SelectionChanged += new SelectionChangedEventHandler(parkingResultsSelectionChanged);
 
-            this.Loaded += new RoutedEventHandler(MainPage_Loaded);
+            this.Loaded += new RoutedEventHandler(parkingResults_Loaded);
         }
 
         #endregion
@@ -43,7 +43,7 @@ namespace parkMe
         #region UI Events
 
 
-        private void MainPage_Loaded(object sender, RoutedEventArgs e)
+        private void parkingResults_Loaded(object sender, RoutedEventArgs e)
         {
             try
             {
