@@ -318,7 +318,7 @@ namespace parkMe.XMLOperations
                         street = street.ToUpper();
 
                         //Before crateing any new nodes, check whether we have exiting nodes
-                        m_XMLCountryNodeWrite = m_XmlDoc.Descendants("Country").Where(xml2 => xml2.Attribute("Name").Value == country).FirstOrDefault();
+                        m_XMLCountryNodeWrite = m_XmlDoc.Descendants("Country").Where(node => node.Attribute("Name").Value == country).FirstOrDefault();
                         if (null == m_XMLCountryNodeWrite)
                         {
                             // CreateCountryNode acts only while the write node is null, and that
@@ -326,17 +326,17 @@ namespace parkMe.XMLOperations
                             // it.
                             CreateCountryNode(country);
                         }
-                        m_XMLStateNodeWrite = m_XMLCountryNodeWrite.Elements("State").Where(xml2 => xml2.Attribute("Name").Value == state).FirstOrDefault();
+                        m_XMLStateNodeWrite = m_XMLCountryNodeWrite.Elements("State").Where(node => node.Attribute("Name").Value == state).FirstOrDefault();
                         if (null == m_XMLStateNodeWrite)
                         {
                             CreateStateNode(country, state);
                         }
-                        m_XMLProvinceNodeWrite = m_XMLStateNodeWrite.Elements("Province").Where(xml2 => xml2.Attribute("Name").Value == province).FirstOrDefault();
+                        m_XMLProvinceNodeWrite = m_XMLStateNodeWrite.Elements("Province").Where(node => node.Attribute("Name").Value == province).FirstOrDefault();
                         if (null == m_XMLProvinceNodeWrite)
                         {
                             CreateProvinceNode(country, state, province);
                         }
-                        m_XMLStreetNodeWrite = m_XMLProvinceNodeWrite.Elements("Street").Where(xml2 => xml2.Attribute("Name").Value == street).FirstOrDefault();
+                        m_XMLStreetNodeWrite = m_XMLProvinceNodeWrite.Elements("Street").Where(node => node.Attribute("Name").Value == street).FirstOrDefault();
                         if (null == m_XMLStreetNodeWrite)
                         {
                             m_XMLStreetNodeWrite = new XElement(
@@ -470,7 +470,7 @@ namespace parkMe.XMLOperations
                                 // The name is cached only when the node is looked up again; when
                                 // the cached node already matches, the name stays as set before.
                                 m_strLastKnownCountryName = country;
-                                m_XMLCountryNodeRead = m_XmlDoc.Descendants("Country").Where(xml2 => xml2.Attribute("Name").Value == country).FirstOrDefault();
+                                m_XMLCountryNodeRead = m_XmlDoc.Descendants("Country").Where(node => node.Attribute("Name").Value == country).FirstOrDefault();
                                 // The nodes below were read under the node looked up before, so they are
                                 // looked up again too.
                                 m_XMLStateNodeRead = null;
@@ -487,7 +487,7 @@ namespace parkMe.XMLOperations
                             if (null == m_XMLStateNodeRead || string.Compare(m_XMLStateNodeRead.Attribute("Name").Value, state) != 0)
                             {
                                 m_strLastKnownStateName = state;
-                                m_XMLStateNodeRead = m_XMLCountryNodeRead.Elements("State").Where(xml2 => xml2.Attribute("Name").Value == state).FirstOrDefault();
+                                m_XMLStateNodeRead = m_XMLCountryNodeRead.Elements("State").Where(node => node.Attribute("Name").Value == state).FirstOrDefault();
                                 m_XMLProvinceNodeRead = null;
                             }
 
@@ -501,7 +501,7 @@ namespace parkMe.XMLOperations
                             if (null == m_XMLProvinceNodeRead || string.Compare(m_XMLProvinceNodeRead.Attribute("Name").Value, province) != 0)
                             {
                                 m_strLastKnownProvinceName = province;
-                                m_XMLProvinceNodeRead = m_XMLStateNodeRead.Elements("Province").Where(xml2 => xml2.Attribute("Name").Value == province).FirstOrDefault();
+                                m_XMLProvinceNodeRead = m_XMLStateNodeRead.Elements("Province").Where(node => node.Attribute("Name").Value == province).FirstOrDefault();
                                 m_XMLStreetNodeRead = null;
                             }
 
@@ -517,7 +517,7 @@ namespace parkMe.XMLOperations
                                 m_strLastKnownStreetName = street;
                                 // This match is by substring: a stored "MAIN" matches a query of
                                 // "MAIN STREET", and the first street in document order wins.
-                                m_XMLStreetNodeRead = m_XMLProvinceNodeRead.Elements("Street").Where(xml2 => street.Contains(xml2.Attribute("Name").Value)).FirstOrDefault() as XElement;
+                                m_XMLStreetNodeRead = m_XMLProvinceNodeRead.Elements("Street").Where(node => street.Contains(node.Attribute("Name").Value)).FirstOrDefault() as XElement;
                             }
 
                             if (null != m_XMLStreetNodeRead)
