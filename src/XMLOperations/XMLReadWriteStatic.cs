@@ -209,9 +209,8 @@ namespace parkMe.XMLOperations
                 {
                     if (null == m_XMLCountryNodeWrite)
                     {
-                        m_XMLCountryNodeWrite = new XElement(
-                                                            new XElement("Country",
-                                                                            new XAttribute("Name", strCountryName)));
+                        m_XMLCountryNodeWrite = new XElement("Country",
+                                                                            new XAttribute("Name", strCountryName));
                         m_xmlRootNode.Add(m_XMLCountryNodeWrite);
 
                         //Update return value
@@ -239,9 +238,8 @@ namespace parkMe.XMLOperations
                 {
                     if (null == m_XMLStateNodeWrite)
                     {
-                        m_XMLStateNodeWrite = new XElement(
-                                                              new XElement("State",
-                                                                            new XAttribute("Name", state)));
+                        m_XMLStateNodeWrite = new XElement("State",
+                                                                            new XAttribute("Name", state));
                         m_XMLCountryNodeWrite.Add(m_XMLStateNodeWrite);
 
                         //Update return value
@@ -273,8 +271,7 @@ namespace parkMe.XMLOperations
                     //Initial status file update
                     if (null == m_XMLProvinceNodeWrite)
                     {
-                        m_XMLProvinceNodeWrite = new XElement(
-                                                     new XElement("Province", new XAttribute("Name", province)));
+                        m_XMLProvinceNodeWrite = new XElement("Province", new XAttribute("Name", province));
                         m_XMLStateNodeWrite.Add(m_XMLProvinceNodeWrite);
 
                         //Update return value
@@ -339,9 +336,8 @@ namespace parkMe.XMLOperations
                         m_XMLStreetNodeWrite = m_XMLProvinceNodeWrite.Elements("Street").Where(node => node.Attribute("Name").Value == street).FirstOrDefault();
                         if (null == m_XMLStreetNodeWrite)
                         {
-                            m_XMLStreetNodeWrite = new XElement(
-                                                         new XElement("Street", new XAttribute("Name", street),
-                                                                                new XAttribute("SuggestedSpeed", nSuggestedSpeed.ToString("00000"))));
+                            m_XMLStreetNodeWrite = new XElement("Street", new XAttribute("Name", street),
+                                                                                new XAttribute("SuggestedSpeed", nSuggestedSpeed.ToString("00000")));
 
                             m_XMLProvinceNodeWrite.Add(m_XMLStreetNodeWrite);
                             bRetVal = true;
@@ -423,7 +419,6 @@ namespace parkMe.XMLOperations
                 lock (_thisLock)
                 {
                     bool reQuery = false;
-                    string retValue = null;
                     if (false == String.IsNullOrEmpty(country) && false == String.IsNullOrEmpty(state)
                         && false == String.IsNullOrEmpty(province) && false == String.IsNullOrEmpty(street))
                     {
@@ -517,19 +512,18 @@ namespace parkMe.XMLOperations
                                 m_strLastKnownStreetName = street;
                                 // This match is by substring: a stored "MAIN" matches a query of
                                 // "MAIN STREET", and the first street in document order wins.
-                                m_XMLStreetNodeRead = m_XMLProvinceNodeRead.Elements("Street").Where(node => street.Contains(node.Attribute("Name").Value)).FirstOrDefault() as XElement;
+                                m_XMLStreetNodeRead = m_XMLProvinceNodeRead.Elements("Street").Where(node => street.Contains(node.Attribute("Name").Value)).FirstOrDefault();
                             }
 
                             if (null != m_XMLStreetNodeRead)
                             {
-                                m_strLastKnownCachedSpeed = (m_XMLStreetNodeRead.Attribute("SuggestedSpeed").Value).ToString();
+                                m_strLastKnownCachedSpeed = m_XMLStreetNodeRead.Attribute("SuggestedSpeed").Value;
                             }
                         }
                     }
                     // Invalid input skips the lookup and returns whatever was cached last, which
                     // may be null before any lookup.
-                    retValue = m_strLastKnownCachedSpeed;
-                    return retValue;
+                    return m_strLastKnownCachedSpeed;
                 }
             }
             catch (Exception ex)
@@ -569,9 +563,9 @@ namespace parkMe.XMLOperations
                                         currentData = new LocationDataStruct();
                                         
                                         //Store it to Class first layer
-                                        currentData.CountryName = countryData.Attribute("Name").Value.ToString();
-                                        currentData.AdminDistrict= stateData.Attribute("Name").Value.ToString();
-                                        currentData.Locality = provinceData.Attribute("Name").Value.ToString();
+                                        currentData.CountryName = countryData.Attribute("Name").Value;
+                                        currentData.AdminDistrict= stateData.Attribute("Name").Value;
+                                        currentData.Locality = provinceData.Attribute("Name").Value;
                                         currentData.streetName = (streetData.Attribute("Name")).Value;
                                         
                                         //Add to return list.
