@@ -24,7 +24,7 @@ namespace parkMe.Helpers
             try
             {
                 // Null and values beyond Int32, e.g. "3000000000", are not integers here.
-                int d = Int32.Parse(data);
+                Int32.Parse(data);
             }
             catch (FormatException)
             {
@@ -51,7 +51,7 @@ namespace parkMe.Helpers
             {
                 // Parses with the current culture, so "1,5" may be valid on one phone and not
                 // another; null is not a float.
-                float d = float.Parse(data);
+                float.Parse(data);
             }
             catch (FormatException)
             {
